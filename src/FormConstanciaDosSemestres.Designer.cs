@@ -307,6 +307,64 @@ namespace ConstanciaDosSemestres
                                         ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                                         ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
         }
+        /// <summary>
+        /// Llena cada marcador de la plantilla con su valor
+        /// </summary>
+        private void llenaConstancia()
+        {
+            llenaMarcador("EL_ALUMNO", EL_ALUMNO);
+            llenaMarcador("NOMBRE_DEL_ALUMNO", NOMBRE_DEL_ALUMNO);
+            llenaMarcador("NO_MATRICULA", NO_MATRICULA);
+            llenaMarcador("NOMBRE_CARRERA", NOMBRE_CARRERA);
+            llenaMarcador("DIA_DE_INGRESO", DIA_DE_INGRESO);
+            llenaMarcador("MES_DE_INGRESO", MES_DE_INGRESO);
+            llenaMarcador("ANO_DE_INGRESO", ANO_DE_INGRESO);
+            llenaMarcador("SEMESTRE_ACTUAL_LETRA", SEMESTRE_ACTUAL_LETRA);
+            llenaMarcador("PERIODO_SEMESTRE_ACTUAL_LETRA_Y_NUMEROS", PERIODO_SEMESTRE_ACTUAL_LETRA_Y_NUMEROS);
+            llenaMarcador("CICLO_ESCOLAR_ACTUAL", CICLO_ESCOLAR_ACTUAL);
+            llenaMarcador("NIVEL_APROBADO_1", NIVEL_APROBADO_1);
+            llenaMarcador("DESC_PERIODO_1", DESC_PERIODO_1);
+            llenaMarcador("AÑO_PERIODO_1", AÑO_PERIODO_1);
+            llenaMarcador("PROMEDIO_PERIODO_1_NUMERO", PROMEDIO_PERIODO_1_NUMERO);
+            llenaMarcador("PROMEDIO_PERIODO_1_LETRA", PROMEDIO_PERIODO_1_LETRA);
+            llenaMarcador("LISTA_MATERIAS_PERIODO_1", obtenListaDeMaterias(LISTA_MATERIAS_PERIODO_1));
+            llenaMarcador("NIVEL_APROBADO_2", NIVEL_APROBADO_2);
+            llenaMarcador("DESC_PERIODO_2", DESC_PERIODO_2);
+            llenaMarcador("AÑO_PERIODO_2", AÑO_PERIODO_2);
+            llenaMarcador("PROMEDIO_PERIODO_2_NUMERO", PROMEDIO_PERIODO_2_NUMERO);
+            llenaMarcador("PROMEDIO_PERIODO_2_LETRA", PROMEDIO_PERIODO_2_LETRA);
+            llenaMarcador("LISTA_MATERIAS_PERIODO_2", obtenListaDeMaterias(LISTA_MATERIAS_PERIODO_2));
+            llenaMarcador("PROMEDIO_ANUAL_NUMERO", PROMEDIO_ANUAL_NUMERO);
+            llenaMarcador("PROMEDIO_ANUAL_LETRA", PROMEDIO_ANUAL_LETRA);
+            llenaMarcador("RECIBO", RECIBO);
+            llenaMarcador("FECHA_ACTUAL_DIA_CON_LETRA", FECHA_ACTUAL_DIA_CON_LETRA);
+            llenaMarcador("CARGO_1", CARGO_1);
+            llenaMarcador("AUTORIDAD_1", AUTORIDAD_1);
+            llenaMarcador("CARGO_2", CARGO_2);
+            llenaMarcador("AUTORIDAD_2", AUTORIDAD_2);
+        }
+        /// <summary>
+        /// Escribe el texto en el marcador de la plantilla
+        /// </summary>
+        /// <param name="marcador"></param>
+        /// <param name="texto"></param>
+        private void llenaMarcador(string marcador, string texto)
+        {
+            object oBookMark = marcador;
+            oDoc.Bookmarks.get_Item(ref oBookMark).Range.Text = texto;
+        }
+        /// <summary>
+        /// Obtiene la lista de materias en texto, una materia por renglón con su calificación
+        /// </summary>
+        /// <param name="materias"></param>
+        /// <returns></returns>
+        private string obtenListaDeMaterias(System.Data.DataTable materias)
+        {
+            string LISTA = "";
+            foreach (System.Data.DataRow materia in materias.Rows)
+                LISTA += materia["materia"].ToString() + "\t" + materia["calificacion"].ToString() + "\n";
+            return LISTA;
+        }
         private string obtenPromedioEnLetra(string promedio)
         {
             string PROMEDIO = "(";
