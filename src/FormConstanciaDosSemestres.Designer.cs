@@ -128,9 +128,11 @@ namespace ConstanciaDosSemestres
         {
             this.timerIniciaProceso.Stop();
 
-            obtenDatosParaConstancia();
-            cargaPlantilla();
-            llenaConstancia();
+            if (obtenDatosParaConstancia())
+            {
+                cargaPlantilla();
+                llenaConstancia();
+            }
 
             this.Close();
         }
