@@ -302,7 +302,7 @@ namespace ConstanciaDosSemestres
             oWord.Visible = true;
             object oTrue = true;
 
-            object templatePathObj = @System.IO.Directory.GetCurrentDirectory() + @"\ConstanciaDeDosUltimosSemestres.docx";
+            object templatePathObj = System.IO.Directory.GetCurrentDirectory() + @"\ConstanciaDeDosUltimosSemestres.docx";
 
             oDoc = oWord.Documents.Open(ref templatePathObj,
                                         ref oMissing, ref oTrue, ref oMissing, ref oMissing, ref oMissing,
